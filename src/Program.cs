@@ -1,0 +1,5 @@
+internal static class Program
+{
+    [System.STAThread]
+    static void Main() => _SmallBasicProgram._Main();
+}
